@@ -41,6 +41,13 @@ public static class Scenes {
 		return menu;
 	}
 
+	// Placeholder art in a script's fields skin1 to skin8.
+	static void Skins<T> (MonoBehaviour script) where T : Object, new() {
+		for (int n = 1; n <= 8; n++) {
+			script.GetType().GetField("skin" + n).SetValue(script, new T { name = "skin" + n });
+		}
+	}
+
 	static void Title () {
 		new GameObject("title").AddComponent<guiButton>();
 	}
@@ -88,14 +95,7 @@ public static class Scenes {
 			block.AddComponent<SpriteRenderer>();
 			changegetSprite skin = block.AddComponent<changegetSprite>();
 			skin.self = block;
-			skin.skin1 = new Sprite { name = "skin1" };
-			skin.skin2 = new Sprite { name = "skin2" };
-			skin.skin3 = new Sprite { name = "skin3" };
-			skin.skin4 = new Sprite { name = "skin4" };
-			skin.skin5 = new Sprite { name = "skin5" };
-			skin.skin6 = new Sprite { name = "skin6" };
-			skin.skin7 = new Sprite { name = "skin7" };
-			skin.skin8 = new Sprite { name = "skin8" };
+			Skins<Sprite>(skin);
 			block.AddComponent<moveleft>();
 			block.AddComponent<gravitycheck>();
 			GameObject hitbox = Place("hitbox " + i, 2 + 2 * i, 0, block.transform);
@@ -108,14 +108,7 @@ public static class Scenes {
 		GameObject room = new GameObject("room");
 		room.AddComponent<Renderer>();
 		inspectSkinChanger skin = room.AddComponent<inspectSkinChanger>();
-		skin.skin1 = new Texture { name = "skin1" };
-		skin.skin2 = new Texture { name = "skin2" };
-		skin.skin3 = new Texture { name = "skin3" };
-		skin.skin4 = new Texture { name = "skin4" };
-		skin.skin5 = new Texture { name = "skin5" };
-		skin.skin6 = new Texture { name = "skin6" };
-		skin.skin7 = new Texture { name = "skin7" };
-		skin.skin8 = new Texture { name = "skin8" };
+		Skins<Texture>(skin);
 		room.AddComponent<inspect_gui>();
 	}
 
