@@ -147,9 +147,9 @@ public static class Scenes {
 		Box(car, 4, 1.5f);
 		car.AddComponent<movecar_left>();
 		for (int side = -1; side <= 1; side += 2) {
-			WheelCollider collider = Place("wheel collider", x + 1.5f * side, 0.2f, car.transform).AddComponent<WheelCollider>();
+			WheelCollider collider = Place(name + " wheel collider", x + 1.5f * side, 0.2f, car.transform).AddComponent<WheelCollider>();
 			collider.rpm = 100;
-			WheelAlignment wheel = Place("wheel", x + 1.5f * side, 0, car.transform).AddComponent<WheelAlignment>();
+			WheelAlignment wheel = Place(name + " wheel", x + 1.5f * side, 0, car.transform).AddComponent<WheelAlignment>();
 			wheel.CorrespondingCollider = collider;
 			wheel.SlipPrefab = slipMark;
 		}

@@ -10,9 +10,13 @@ public class JobTests {
 
 	public static StringWriter output;
 
-	// Fresh saved values; loads the scene and runs its first frame. What is printed goes to output.
-	public static void Open (string scene) {
+	// Fresh saved values, then what saved sets; loads the scene and runs its first frame. What is
+	// printed goes to output.
+	public static void Open (string scene, Action saved = null) {
 		PlayerPrefs.DeleteAll();
+		if (saved != null) {
+			saved();
+		}
 		UnityEngine.Advertisements.Advertisement.skipNext = false;
 		Console.SetOut(output = new StringWriter());
 		Scenes.Register();
@@ -52,10 +56,7 @@ public class JobTests {
 
 	[Fact]
 	public void MenuAdGivesTwoCoins () {
-		Open("Menu");
-		PlayerPrefs.SetInt("coins", 1);
-		Host.Load("Menu");
-		Frames(1);
+		Open("Menu", () => PlayerPrefs.SetInt("coins", 1));
 		Touch(3);
 		Assert.Equal(3, PlayerPrefs.GetInt("coins"));
 		Assert.Contains("(sound: chaching)", output.ToString());
@@ -63,10 +64,8 @@ public class JobTests {
 
 	[Fact]
 	public void UnlockedCharacterPlaysWithItsSkin () {
-		Open("charselect");
-		PlayerPrefs.SetInt("c3unlocked", 1);
-		Host.Load("charselect");
-		Frames(2);
+		Open("charselect", () => PlayerPrefs.SetInt("c3unlocked", 1));
+		Frames(1);
 		Assert.Null(GameObject.Find("lock 3"));
 		Assert.NotNull(GameObject.Find("lock 4"));
 		Touch(2);
@@ -76,10 +75,7 @@ public class JobTests {
 
 	[Fact]
 	public void UnlockScreenSellsADraw () {
-		Open("pre_getitem");
-		PlayerPrefs.SetInt("coins", 3);
-		Host.Load("pre_getitem");
-		Frames(1);
+		Open("pre_getitem", () => PlayerPrefs.SetInt("coins", 3));
 		Assert.Contains("2 coins", Host.drawn);
 		Assert.Contains("Coins: 3", Host.drawn);
 		Assert.True(Host.Press("Get character!"));
@@ -104,10 +100,7 @@ public class JobTests {
 
 	[Fact]
 	public void InspectRoomUnlocksAndShowsTheDrawnSkin () {
-		Open("inspect_room");
-		PlayerPrefs.SetString("selectedSkin", "5");
-		Host.Load("inspect_room");
-		Frames(1);
+		Open("inspect_room", () => PlayerPrefs.SetString("selectedSkin", "5"));
 		Assert.Equal(1, PlayerPrefs.GetInt("c6unlocked"));
 		Assert.Equal("skin5", GameObject.Find("room").GetComponent<Renderer>().material.GetTexture("_MainTex").name);
 		Assert.True(Host.Press("Get Another Character!"));
@@ -116,10 +109,7 @@ public class JobTests {
 
 	[Fact]
 	public void GetCoinsAdGivesTwoCoins () {
-		Open("GetCoins");
-		PlayerPrefs.SetInt("coins", 5);
-		Host.Load("GetCoins");
-		Frames(1);
+		Open("GetCoins", () => PlayerPrefs.SetInt("coins", 5));
 		Assert.True(Host.Press("Watch Now!"));
 		Frames(1);
 		Assert.Equal(7, PlayerPrefs.GetInt("coins"));
@@ -128,10 +118,8 @@ public class JobTests {
 
 	[Fact]
 	public void PlayRunsUntilThePlayerEntersThePortal () {
-		Open("playnow");
-		PlayerPrefs.SetInt("playerHealth", 3);
-		Host.Load("playnow");
-		Frames(60);
+		Open("playnow", () => PlayerPrefs.SetInt("playerHealth", 3));
+		Frames(59);
 		Assert.Contains("Health: 20", Host.drawn);
 		Assert.True(float.Parse(Host.drawn[2]) >= 1);
 		Assert.Equal(-40, GameObject.Find("car 1").transform.position.x);
