@@ -1,7 +1,7 @@
 // The start: does Unity's part for the game. It opens the title, then reads commands, one a line,
 // until their end or `quit`: a button's text presses it, `item N` touches item N of the scene's
 // menu, `wait N` runs N frames, `skip` skips the next ad. After each it prints the scene's name and
-// what OnGUI drew.
+// what OnGUI drew, and the items of its menu.
 using System;
 using UnityEngine;
 using UnityEngine.Advertisements;
@@ -52,6 +52,9 @@ public static class Program {
 		Console.WriteLine("== " + Application.loadedLevelName);
 		foreach (string drawn in Host.drawn) {
 			Console.WriteLine("   " + drawn);
+		}
+		for (int i = 0; LevelMenu2D.I && i < LevelMenu2D.I.items.Count; i++) {
+			Console.WriteLine("   item " + i + ": " + LevelMenu2D.I.items[i].name);
 		}
 	}
 }
