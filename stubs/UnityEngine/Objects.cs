@@ -79,7 +79,6 @@ namespace UnityEngine
 		public GameObject gameObject;
 
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
@@ -150,9 +149,10 @@ namespace UnityEngine
 			foreach (Component c in live) Send(c, "OnGUI");
 			foreach (Object o in destroying.ToArray())
 			{
-				if (o is GameObject g) { Kill(g); objects.RemoveAll(x => x.destroyed); }
+				if (o is GameObject g) Kill(g);
 				else if (o is Component c) { c.destroyed = true; c.gameObject.components.Remove(c); }
 			}
+			objects.RemoveAll(o => o.destroyed);
 			destroying.Clear();
 			if (loading != null) Load(loading);
 		}

@@ -21,8 +21,6 @@ namespace UnityEngine
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
 		public static Vector3 operator *(float d, Vector3 a) { return a * d; }
 		public static float Dot(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
-
-		public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
 	}
 
 	public struct Quaternion
@@ -132,7 +130,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Vector3 point;
-		public float distance;
 		public Collider collider;
 	}
 
@@ -193,7 +190,6 @@ namespace UnityEngine
 					|| enter <= 0 || enter > nearest) continue;
 				nearest = enter;
 				hitInfo.point = origin + direction * enter;
-				hitInfo.distance = enter;
 				hitInfo.collider = box;
 			}
 			return hitInfo.collider != null;
