@@ -24,8 +24,12 @@ public static class Scenes {
 		return o;
 	}
 
-	static void Box (GameObject o, float width, float height) {
+	// An object with a box collider of that width and height, centred on it.
+	static GameObject Box (string name, float x, float y, float width, float height, string tag = "Untagged", Transform parent = null) {
+		GameObject o = Place(name, x, y, parent);
+		o.tag = tag;
 		o.AddComponent<BoxCollider>().size = new Vector3(width, height, 1);
+		return o;
 	}
 
 	// A menu of items with sprites, on one object with the LevelMenu2D, added first so that the
@@ -80,27 +84,18 @@ public static class Scenes {
 		GameObject draw = new GameObject("draw");
 		draw.AddComponent<guiButtonsgetitem>();
 		draw.AddComponent<speedController>();
-		GameObject pointer = Place("pointer", 0, 0);
-		Box(pointer, 0.1f, 1);
-		pointer.AddComponent<tagcollider>().whoosh = new AudioClip { name = "whoosh" };
-		GameObject ground = Place("ground", 95, -1);
-		ground.tag = "ground";
-		Box(ground, 200, 1.2f);
-		GameObject end = Place("end", -15, 0);
-		Box(end, 1, 10);
-		end.AddComponent<deathtouch>();
+		Box("pointer", 0, 0, 0.1f, 1).AddComponent<tagcollider>().whoosh = new AudioClip { name = "whoosh" };
+		Box("ground", 95, -1, 200, 1.2f, "ground");
+		Box("end", -15, 0, 1, 10).AddComponent<deathtouch>();
 		for (int i = 0; i < 80; i++) {
-			GameObject block = Place("block " + i, 2 + 2 * i, 0);
-			Box(block, 1.8f, 1);
+			GameObject block = Box("block " + i, 2 + 2 * i, 0, 1.8f, 1);
 			block.AddComponent<SpriteRenderer>();
 			changegetSprite skin = block.AddComponent<changegetSprite>();
 			skin.self = block;
 			Skins<Sprite>(skin);
 			block.AddComponent<moveleft>();
 			block.AddComponent<gravitycheck>();
-			GameObject hitbox = Place("hitbox " + i, 2 + 2 * i, 0, block.transform);
-			hitbox.tag = "itemblock";
-			Box(hitbox, 1.8f, 1);
+			Box("hitbox " + i, 2 + 2 * i, 0, 1.8f, 1, "itemblock", block.transform);
 		}
 	}
 
@@ -122,29 +117,19 @@ public static class Scenes {
 		GameObject stats = new GameObject("stats");
 		stats.AddComponent<statsprefs>();
 		stats.AddComponent<timeCounter>();
-		GameObject road = Place("road", 0, -1);
-		road.tag = "ground";
-		Box(road, 600, 1);
-		GameObject end = Place("end", -200, 0);
-		Box(end, 1, 20);
-		end.AddComponent<deathtouch>();
-		GameObject portal = Place("portal", -150, 0);
-		Box(portal, 1, 20);
-		portal.AddComponent<transportLevel>();
+		Box("road", 0, -1, 600, 1, "ground");
+		Box("end", -200, 0, 1, 20).AddComponent<deathtouch>();
+		Box("portal", -150, 0, 1, 20).AddComponent<transportLevel>();
 		GameObject slipMark = new GameObject("slip mark");
 		Car("car 1", 20, slipMark);
-		GameObject player = Place("player", 120, 2, Car("car 2", 120, slipMark).transform);
-		player.tag = "Player";
-		Box(player, 1, 1);
+		GameObject player = Box("player", 120, 2, 1, 1, "Player", Car("car 2", 120, slipMark).transform);
 		player.AddComponent<hitplaya>();
 		player.AddComponent<playerHealth>();
 	}
 
 	// Its wheels' centres are in reach of the road.
 	static GameObject Car (string name, float x, GameObject slipMark) {
-		GameObject car = Place(name, x, 1);
-		car.tag = "car";
-		Box(car, 4, 1.5f);
+		GameObject car = Box(name, x, 1, 4, 1.5f, "car");
 		car.AddComponent<movecar_left>();
 		for (int side = -1; side <= 1; side += 2) {
 			WheelCollider collider = Place(name + " wheel collider", x + 1.5f * side, 0.2f, car.transform).AddComponent<WheelCollider>();
