@@ -25,7 +25,7 @@ public class speedController : MonoBehaviour
 		speedLimit = random2;
 		timerLimit = random;
 		timer = timerLimit;
-		PlayerPrefs.SetInt("movementSpeed", 9);
+		PlayerPrefs.SetInt("movementSpeed", speedLimit);
 		
 	}
 	

@@ -31,10 +31,10 @@ public class timeCounter : MonoBehaviour {
 		if(GUI.Button(new Rect (Screen.width * 0.8f, Screen.height * 0.05f, Screen.width * 0.1f, Screen.height * 0.08f),"Menu"))
 			Application.LoadLevel("menu");
 		GUI.Label(new Rect (Screen.width * 0.8f, Screen.height * 0.14f, Screen.width * 0.3f, Screen.height * 0.15f),"Health: " + myHealth);
-		 // The running timer itself is rounded on each GUI pass, for example 12.3456 becomes
-		 // 12.35.
-		 timer = Mathf.Round(timer * 100) / 100;
-		timerf = timer.ToString();
+		 // The shown time is rounded on each GUI pass, for example 12.3456 becomes
+		 // 12.35; the running timer keeps its fraction.
+		 float shown = Mathf.Round(timer * 100) / 100;
+		timerf = shown.ToString();
 		GUI.Label(new Rect (Screen.width * 0.15f, Screen.height * 0.05f, Screen.width * 0.3f, Screen.height * 0.15f),timerf);
 
 

@@ -121,7 +121,7 @@ public class JobTests {
 		Open("playnow", () => PlayerPrefs.SetInt("playerHealth", 3));
 		Frames(59);
 		Assert.Contains("Health: 20", Host.drawn);
-		Assert.True(float.Parse(Host.drawn[2]) >= 1);
+		Assert.Equal("1", Host.drawn[2]);
 		Assert.Equal(-40, GameObject.Find("car 1").transform.position.x);
 		Frames(250);
 		Assert.Equal("campaigns", Application.loadedLevelName);

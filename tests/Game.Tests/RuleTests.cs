@@ -60,7 +60,7 @@ public class RuleTests {
 		PlayerPrefs.SetInt("playerHealth", 0);
 		Frames(1);
 		Assert.Equal("dead_Screen", Application.loadedLevelName);
-		Assert.True(PlayerPrefs.GetFloat("yourTime") >= 1);
+		Assert.Equal(1, PlayerPrefs.GetFloat("yourTime"), 3);
 	}
 
 	[Fact]
@@ -108,7 +108,7 @@ public class RuleTests {
 		Frames(1);
 		Assert.Equal("4", PlayerPrefs.GetString("selectedSkin"));
 		Assert.Equal("skin4", block.GetComponent<SpriteRenderer>().sprite.name);
-		block.transform.position = new Vector3(-8, 5, 0);
+		block.transform.position = new Vector3(8, 5, 0);
 		Frames(30);
 		Assert.True(block.transform.position.y < 5);
 		Assert.Equal(0, GameObject.Find("block 2").transform.position.y);
