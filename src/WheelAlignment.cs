@@ -34,13 +34,13 @@ public class WheelAlignment : MonoBehaviour {
 		// example, 100 rpm spins the mesh at 600 degrees per second.
 		RotationValue += CorrespondingCollider.rpm * 6 * Time.deltaTime;
 		
-		WheelHit Hit2;
-		CorrespondingCollider.GetGroundHit(out Hit2);
+		WheelHit GroundHit;
+		CorrespondingCollider.GetGroundHit(out GroundHit);
 		
 		// Above this sideways slip, one slip prefab is spawned every frame.
-		if(Mathf.Abs(Hit2.sidewaysSlip) > 10){
+		if(Mathf.Abs(GroundHit.sidewaysSlip) > 10){
 			if (SlipPrefab){
-				Instantiate (SlipPrefab, Hit2.point, Quaternion.identity);
+				Instantiate (SlipPrefab, GroundHit.point, Quaternion.identity);
 			}
 		}
 	}
